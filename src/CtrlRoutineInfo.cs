@@ -277,8 +277,8 @@ namespace SPL_Build
                     MyDataAdapter.Fill(MyDataSet);
                 }
             }
-            // This assumes the procedure returns at least one row whose first value parses as an
-            // int; a null maximum on an empty table would throw here.
+            // The procedure returns one row whose first value is the highest ItemNumber, or 0 on
+            // an empty table.
             return int.Parse(MyDataSet.Tables[0].Rows[0][0].ToString());
         }
 
