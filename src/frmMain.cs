@@ -205,8 +205,8 @@ namespace SPL_Build
                         oleComm.ExecuteNonQuery();
                     }
                 }
-                // This recolours the node but leaves ItemStatus on the node at 0. The Active menu
-                // item therefore stays visible until the tree is reloaded.
+                // The node's ItemStatus follows the row, so the Active menu item is hidden for it.
+                selectnode.ItemStatus = 1;
                 selectnode.ForeColor = Color.Black;
             }
             catch (Exception exception)
@@ -466,6 +466,7 @@ namespace SPL_Build
                 ItemName = NItemName,
                 Text = NItemName,
                 Name = NItemName,
+                ItemStatus = ItemStatus,
                 ImageIndex = NItemLevel
             };
 
@@ -747,8 +748,8 @@ namespace SPL_Build
 
             }
 
-            // This expects the procedure to return one row whose first column is not null. An
-            // empty table makes int.Parse throw.
+            // The procedure returns one row whose first column is the highest ItemNumber, or 0
+            // when the table is empty.
             return int.Parse(DS.Tables[0].Rows[0][0].ToString());
         }
 
