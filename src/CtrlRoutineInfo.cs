@@ -283,13 +283,13 @@ namespace SPL_Build
         }
 
         /// <summary>
-        /// The lookup is by name only, not filtered by project, so when names are duplicated the
-        /// first returned row's ID is used. A name with no match throws on Rows[0].
+        /// The lookup is by name within the project, so another project's routine of the same
+        /// name is never used. A name with no match throws on Rows[0].
         /// </summary>
         private int GetItemID(string ItemName)
         {
             DataSet MyDataSet = new DataSet();
-            string mySQL = "select RoutineID FROM SPL_Routine WHERE RoutineName = ?";
+            string mySQL = "select RoutineID FROM SPL_Routine WHERE RoutineName = ? AND ProjectID = ?";
             using (OleDbConnection conn = new OleDbConnection(Gnrl.ConStr))
             {
                 using (OleDbCommand cmd = conn.CreateCommand())
@@ -297,6 +297,7 @@ namespace SPL_Build
                     cmd.CommandType = CommandType.Text;
                     cmd.CommandText = mySQL;
                     cmd.Parameters.AddWithValue("@RoutineName", ItemName);
+                    cmd.Parameters.AddWithValue("@ProjectID", ProjectNumber);
                     cmd.CommandTimeout = conn.ConnectionTimeout;
                     OleDbDataAdapter MyDataAdapter = new OleDbDataAdapter(cmd);
                     MyDataAdapter.Fill(MyDataSet);

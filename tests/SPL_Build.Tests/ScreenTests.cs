@@ -8,7 +8,8 @@ namespace SPL_Build.Tests
     public class ScreenTests
     {
         // Project "Shop" (1) with features Login (3) and Search (5), each with its Routine folder
-        // (4 and 6); the project's routines Auth, Token and Find; Token linked under Login.
+        // (4 and 6); the project's routines Auth, Token and Find, after another project's Auth;
+        // Token linked under Login.
         int auth, token, find;
 
         public ScreenTests()
@@ -19,6 +20,7 @@ namespace SPL_Build.Tests
             Db.Item(4, 3, 5, 8, "Routine", project: 1);
             Db.Item(5, 2, 4, 7, "Search", project: 1);
             Db.Item(6, 5, 5, 8, "Routine", project: 1);
+            Db.Routine("Auth", 9);
             auth = Db.Routine("Auth", 1);
             token = Db.Routine("Token", 1);
             find = Db.Routine("Find", 1);
