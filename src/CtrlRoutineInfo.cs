@@ -136,14 +136,15 @@ namespace SPL_Build
         {
             // Each pass reads SelectedItem again after the previous one was removed, so the loop
             // ends only once the selection is empty; the row is deleted before the list entries
-            // move.
+            // move, and a failed delete leaves the entry and its node where they are.
             while (listSub.SelectedItems.Count > 0)
             {
-                DeleteItem(RoutineID, listSub.SelectedItem.ToString());
-                // FindNode returns 0 when no child text matches, so RemoveAt here then drops the
-                // first child of MainRoutineNode rather than failing; it also throws if
-                // MainRoutineNode has no children.
-                MainRoutineNode.Nodes.RemoveAt(FindNode(MainRoutineNode.Nodes, listSub.SelectedItem.ToString()));
+                if (!DeleteItem(RoutineID, listSub.SelectedItem.ToString()))
+                    return;
+                // FindNode returns -1 when no child text matches, and then no node is removed.
+                int NodeIndex = FindNode(MainRoutineNode.Nodes, listSub.SelectedItem.ToString());
+                if (NodeIndex >= 0)
+                    MainRoutineNode.Nodes.RemoveAt(NodeIndex);
                 listMain.Items.Add(listSub.SelectedItem.ToString());
                 listSub.Items.Remove(listSub.SelectedItem);
 
@@ -152,16 +153,19 @@ namespace SPL_Build
 
         private void cmdASTM_Click(object sender, EventArgs e)
         {
-            // Removal works by index, so each name's node must be found before it is taken out;
-            // the list itself is cleared only after the loop, which keeps the indexes stable while
-            // iterating.
-            for (int i = 0; i < listSub.Items.Count; i++)
+            // Removal works by index, so each name's node must be found before it is taken out.
+            // Each pass takes the first entry and removes it once its row is deleted, so a failed
+            // delete leaves that entry and the ones after it in the list.
+            while (listSub.Items.Count > 0)
             {
-                DeleteItem(RoutineID, listSub.Items[i].ToString());
-                MainRoutineNode.Nodes.RemoveAt(FindNode(MainRoutineNode.Nodes, listSub.Items[i].ToString()));
-                listMain.Items.Add(listSub.Items[i].ToString());
+                if (!DeleteItem(RoutineID, listSub.Items[0].ToString()))
+                    return;
+                int NodeIndex = FindNode(MainRoutineNode.Nodes, listSub.Items[0].ToString());
+                if (NodeIndex >= 0)
+                    MainRoutineNode.Nodes.RemoveAt(NodeIndex);
+                listMain.Items.Add(listSub.Items[0].ToString());
+                listSub.Items.RemoveAt(0);
             }
-            listSub.Items.Clear();
         }
 
         private int FindNode(TreeNodeCollection TNode, string NodeName)
@@ -171,9 +175,8 @@ namespace SPL_Build
                 if (TNodeLeaf.Text == NodeName)
                     return TNodeLeaf.Index;
             }
-            // Zero also stands for "not found", and the caller cannot tell it apart from a real
-            // match at index 0.
-            return 0;
+            // -1 stands for "not found", which no real index can be.
+            return -1;
         }
 
         private void NewItem(TreeNode TreeLeaf, int NItemRefNumber, int NItemID, int NItemType, int NItemLevel,
@@ -227,10 +230,10 @@ namespace SPL_Build
 
         /// <summary>
         /// Rows are matched by parent and name rather than by ID, so every row with this name under
-        /// the same parent is deleted. Errors are shown to the user and not rethrown, so callers go
-        /// on to update the tree and lists even when the delete failed.
+        /// the same parent is deleted. Errors are shown to the user and the result is false, so
+        /// callers leave the tree and lists as they are when the delete failed.
         /// </summary>
-        private void DeleteItem(int ItemRefNumber, string ItemName)
+        private bool DeleteItem(int ItemRefNumber, string ItemName)
         {
             try
             {
@@ -250,12 +253,13 @@ namespace SPL_Build
                         cmd.ExecuteNonQuery();
                     }
                 }
-
+                return true;
             }
 
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message.ToString());
+                return false;
             }
         }
 
