@@ -170,11 +170,19 @@ namespace SPL_Build
 
             if (result == DialogResult.Yes)
             {
-                // Database rows for the whole subtree are removed before the tree node is
-                // detached, because DeleteNode still reads SelectedNode.
-                DeleteNode(TreeSPL.SelectedNode.Nodes);
-                //delete the item here
-                TreeSPL.SelectedNode.Remove();
+                try
+                {
+                    // Database rows for the whole subtree are removed before the tree node is
+                    // detached, because DeleteNode still reads SelectedNode. A failed delete
+                    // keeps the node, so the rows left stay in the tree.
+                    DeleteNode(TreeSPL.SelectedNode.Nodes);
+                    //delete the item here
+                    TreeSPL.SelectedNode.Remove();
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                }
             }
         }
 
@@ -707,28 +715,20 @@ namespace SPL_Build
         //Deletes an item from the database
         private void DeleteItem(int ItemNumber)
         {
-            try
-            {
-                //Conect DB
-                string strSQL = "DELETE FROM SPL_TreeProjectFileFeatureRoutine WHERE ItemNumber = {0}";
-                string strSQLDelete = string.Format(strSQL, ItemNumber);
+            //Conect DB
+            string strSQL = "DELETE FROM SPL_TreeProjectFileFeatureRoutine WHERE ItemNumber = {0}";
+            string strSQLDelete = string.Format(strSQL, ItemNumber);
 
-                using (OleDbConnection oleCon = new OleDbConnection(Gnrl.ConStr))
+            using (OleDbConnection oleCon = new OleDbConnection(Gnrl.ConStr))
+            {
+                using (OleDbCommand oleComm = oleCon.CreateCommand())
                 {
-                    using (OleDbCommand oleComm = oleCon.CreateCommand())
-                    {
-                        oleComm.CommandType = CommandType.Text;
-                        oleComm.CommandText = strSQLDelete;
-                        oleCon.Open();
-                        oleComm.CommandTimeout = oleCon.ConnectionTimeout;
-                        oleComm.ExecuteNonQuery();
-                    }
+                    oleComm.CommandType = CommandType.Text;
+                    oleComm.CommandText = strSQLDelete;
+                    oleCon.Open();
+                    oleComm.CommandTimeout = oleCon.ConnectionTimeout;
+                    oleComm.ExecuteNonQuery();
                 }
-
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message);
             }
         }
 
