@@ -185,9 +185,7 @@ namespace SPL_Build
             // The new item number is the stored maximum plus one, e.g. 41 becomes 42. It is read
             // and then inserted on separate connections, so two inserts running at once can get
             // the same number.
-            int n = GetMaxItemNumber();
-            
-            n = n + 1;
+            int n = GetMaxItemNumber() + 1;
 
             CTreeNode SisNode = new CTreeNode
             {
@@ -258,7 +256,7 @@ namespace SPL_Build
 
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
                 return false;
             }
         }

@@ -294,8 +294,7 @@ namespace SPL_Build
             // The selected icon is matched to the node's own icon; otherwise the tree would show
             // the image list's default image (index 0) while a node is selected.
             TreeSPL.SelectedNode.SelectedImageIndex = TreeSPL.SelectedNode.ImageIndex;
-            CTreeNode selectnode = new CTreeNode();
-            selectnode = (CTreeNode)TreeSPL.SelectedNode;
+            var selectnode = (CTreeNode)TreeSPL.SelectedNode;
             // MProjectNumber is reset first and then set only for node kinds that live under a
             // project. Inserts made from other nodes carry project number 0.
             MProjectNumber = 0;
@@ -330,8 +329,7 @@ namespace SPL_Build
             }
             else if (selectnode.ItemType == 1 & selectnode.ItemLevel == 1)
             {
-                CTreeNode ProjectSelectNode = (CTreeNode)selectnode;
-                MProjectNumber = ProjectSelectNode.ItemNumber;
+                MProjectNumber = selectnode.ItemNumber;
                 MnNew.Visible = false;
                 MnUpdate.Visible = true;
                 MnDelete.Visible = true;
@@ -704,8 +702,7 @@ namespace SPL_Build
                 DeleteNode(eachNode.Nodes);
             }
 
-            CTreeNode selectnode = new CTreeNode();
-            selectnode = (CTreeNode)TreeSPL.SelectedNode;
+            var selectnode = (CTreeNode)TreeSPL.SelectedNode;
 
             // This runs at the end of every recursive call, so the selected node's row is deleted
             // once per node visited. After the first time the DELETE simply matches no rows.
