@@ -4,7 +4,7 @@ using Xunit;
 
 namespace SPL_Build.Tests
 {
-    /// <summary>Jobs 9 to 12: the detail screens that the tree menu opens.</summary>
+    /// <summary>The detail screens that the tree menu opens.</summary>
     public class ScreenTests
     {
         // Project "Shop" (1) with features Login (3) and Search (5), each with its Routine folder

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace SPL_Build.Tests
 {
-    /// <summary>Jobs 1 to 8: the tree and its menu in the main window.</summary>
+    /// <summary>The tree and its menu in the main window.</summary>
     public class TreeTests
     {
         public TreeTests() => Db.Clear();
