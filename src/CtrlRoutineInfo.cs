@@ -185,11 +185,11 @@ namespace SPL_Build
             // The new item number is the stored maximum plus one, e.g. 41 becomes 42. It is read
             // and then inserted on separate connections, so two inserts running at once can get
             // the same number.
-            int n = GetMaxItemNumber() + 1;
+            int ItemNumber = GetMaxItemNumber() + 1;
 
-            CTreeNode SisNode = new CTreeNode
+            CTreeNode ItemLeaf = new CTreeNode
             {
-                ItemNumber = n,
+                ItemNumber = ItemNumber,
                 ItemRefNumber = NItemRefNumber,
                 ItemType = NItemType,
                 ItemLevel = NItemLevel,
@@ -208,7 +208,7 @@ namespace SPL_Build
 
                     cmd.CommandText = "sps_InserTree";
 
-                    cmd.Parameters.AddWithValue("@ItemNumber", n);
+                    cmd.Parameters.AddWithValue("@ItemNumber", ItemNumber);
                     cmd.Parameters.AddWithValue("@ItemRefNumber", NItemRefNumber);
                     cmd.Parameters.AddWithValue("@ItemType", NItemType);
                     cmd.Parameters.AddWithValue("@ItemLevel", NItemLevel);
@@ -223,7 +223,7 @@ namespace SPL_Build
             }
             // The tree node is added only after the insert succeeds; if the procedure throws, the
             // tree stays unchanged.
-            TreeLeaf.Nodes.Add(SisNode);
+            TreeLeaf.Nodes.Add(ItemLeaf);
         }
 
         /// <summary>

@@ -63,7 +63,7 @@ namespace SPL_Build
         }
         #endregion
         #region Form Events
-        private void CtrlFeatureInfo_Load(object sender, EventArgs e)
+        private void CtrlVariantDeraivation_Load(object sender, EventArgs e)
         {
             ListView1.Items.Clear();
             chckFeatureList.Items.Clear();
@@ -551,7 +551,7 @@ namespace SPL_Build
             this.Controls.Add(this.panel2);
             this.Name = "CtrlVariantDeraivation";
             this.Size = new Size(927, 594);
-            this.Load += new EventHandler(this.CtrlFeatureInfo_Load);
+            this.Load += new EventHandler(this.CtrlVariantDeraivation_Load);
             this.panel2.ResumeLayout(false);
             this.panel1.ResumeLayout(false);
             this.panel7.ResumeLayout(false);

@@ -72,7 +72,7 @@ namespace SPL_Build
                     ImageIndex = int.Parse(role["ItemLevel"].ToString())
                 };
                 RootLeaf.Nodes.Add(ModuleLeaf);
-                LoadLoadSubTree(ModuleLeaf, ds, int.Parse(role["ItemNumber"].ToString()));
+                LoadSubTree(ModuleLeaf, ds, int.Parse(role["ItemNumber"].ToString()));
             }
 
             TreeSPL.Nodes.Add(RootLeaf);
@@ -81,7 +81,7 @@ namespace SPL_Build
             TreeSPL.TopNode.Expand();
         }
 
-        private void LoadLoadSubTree(TreeNode TreeLeaf, DataSet DSTree, int TItemNumber)
+        private void LoadSubTree(TreeNode TreeLeaf, DataSet DSTree, int TItemNumber)
         {
             // This recurses once per level. A row whose ItemRefNumber points back to itself or to
             // one of its own descendants would recurse without end, so the data must stay acyclic.
@@ -110,7 +110,7 @@ namespace SPL_Build
 
                 // Children are built before this node is attached to its parent. The finished
                 // subtree is added in one step.
-                LoadLoadSubTree(ItemLeaf, DSTree, int.Parse(role["ItemNumber"].ToString()));
+                LoadSubTree(ItemLeaf, DSTree, int.Parse(role["ItemNumber"].ToString()));
                 TreeLeaf.Nodes.Add(ItemLeaf);
             }
         }
@@ -641,7 +641,7 @@ namespace SPL_Build
                             // The lookup uses ItemID while the insert uses ItemNumber as the
                             // parent. NewItem always sets them equal, so both refer to the same
                             // folder.
-                            if (IsFeatureUsed(selectnode.ItemID, role["name"].ToString()) == 1)
+                            if (IsFeatureNew(selectnode.ItemID, role["name"].ToString()) == 1)
                             {
                                 NewItem(selectnode, selectnode.ItemNumber, 4, 7, role["name"].ToString(), 0);
                             }
@@ -656,20 +656,19 @@ namespace SPL_Build
         }
 
         /// <summary>
-        /// The return value is inverted relative to the method name: 1 means no matching feature
-        /// exists under PNamber, and 0 means one does.
+        /// 1 means no feature of this name exists under ParentNumber yet, and 0 means one does.
         /// </summary>
-        private int IsFeatureUsed(int PNamber, string FeatureName)
+        private int IsFeatureNew(int ParentNumber, string FeatureName)
         {
             DataSet DS = new DataSet();
-            string strCommUpdate = "SELECT * FROM SPL_TreeProjectFileFeatureRoutine WHERE ItemRefNumber = ? AND ItemName = ? AND ItemType = 4 AND ItemLevel = 7";
+            string strSQLSelect = "SELECT * FROM SPL_TreeProjectFileFeatureRoutine WHERE ItemRefNumber = ? AND ItemName = ? AND ItemType = 4 AND ItemLevel = 7";
             using (OleDbConnection oleCon = new OleDbConnection(Gnrl.ConStr))
             {
                 using (OleDbCommand oleComm = oleCon.CreateCommand())
                 {
                     oleComm.CommandType = CommandType.Text;
-                    oleComm.CommandText = strCommUpdate;
-                    oleComm.Parameters.AddWithValue("@ItemRefNumber", PNamber);
+                    oleComm.CommandText = strSQLSelect;
+                    oleComm.Parameters.AddWithValue("@ItemRefNumber", ParentNumber);
                     oleComm.Parameters.AddWithValue("@ItemName", FeatureName);
                     oleComm.CommandTimeout = oleCon.ConnectionTimeout;
                     OleDbDataAdapter oledataadp = new OleDbDataAdapter(oleComm);
@@ -756,11 +755,11 @@ namespace SPL_Build
         public void CloseScreen()
         {
             MainShowPanel.Controls.Clear();
-            CtrlEmpty ctrlrle = new CtrlEmpty
+            CtrlEmpty ctrlEmpty = new CtrlEmpty
             {
                 Dock = DockStyle.Fill
             };
-            MainShowPanel.Controls.Add(ctrlrle);
+            MainShowPanel.Controls.Add(ctrlEmpty);
         }
 
         #endregion
